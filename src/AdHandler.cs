@@ -70,6 +70,8 @@ public class AdHandler : MonoBehaviour {
 				if (state.Equals ("audio_finished")) {
 				}
 			};
+			HZVideoAd.SetDisplayListener (videoAdListener);
+			HZInterstitialAd.SetDisplayListener (listener);
 		}
 		// Start covers the first scene, and OnLevelWasLoaded covers every later load.
 		adad ();
