@@ -10,7 +10,7 @@ public class AdHandler : MonoBehaviour {
 	public string ad360= "YOUR_360_AD_UNIT_ID";
 	public static AdHandler ins=null;
 	[System.NonSerialized]
-	static bool biz;
+	static bool videoFailed;
 	static bool firstfetch;
 	int sira;
 	void Awake(){
@@ -42,12 +42,12 @@ public class AdHandler : MonoBehaviour {
 				if (adState.Equals ("click")) {
 				}
 				if (adState.Equals ("failed")) {
-					biz = true;
+					videoFailed = true;
 				}
 				if (adState.Equals ("available")) {
 				}
 				if (adState.Equals ("fetch_failed")) {
-					biz = true;
+					videoFailed = true;
 				}
 				if (adState.Equals ("audio_starting")) {
 				}
